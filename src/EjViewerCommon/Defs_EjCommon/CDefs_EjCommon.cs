@@ -110,9 +110,7 @@ namespace Telviro.Ej.EjViewerCommon.Defs_EjCommon {
 		private static CUfxDictionary<StopBits, string> InitStopBitsMap() {
 			CUfxDictionary<StopBits, string> dictStopBits = new CUfxDictionary<StopBits, string>(1);
 			dictStopBits.Add(StopBits.One, "1");
-			// OnePointFive maps to the text "0.5", so the reader receives that text for this
-			// value.
-			dictStopBits.Add(StopBits.OnePointFive, "0.5");
+			dictStopBits.Add(StopBits.OnePointFive, "1.5");
 			dictStopBits.Add(StopBits.Two, "2");
 
 			return dictStopBits;
