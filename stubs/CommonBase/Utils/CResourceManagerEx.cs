@@ -31,11 +31,14 @@ namespace Telviro.Common.Base.Utils {
 		/// <param name="i_sId">Identificador da resource.</param>
 		/// <returns>A string, ou <code>null</code> se não existir.</returns>
 		public string GetResourceString(string i_sId) {
-			if (p_bCascadeResource) {
-				return GetString(i_sId);
+			// Each culture's own set is asked in turn: ResourceManager.GetString would cache a parent's
+			// set under the child culture, and a later lookup with cascading off would then find it.
+			for (CultureInfo oCulture = CultureInfo.CurrentUICulture; ; oCulture = oCulture.Parent) {
+				string sText = GetResourceSet(oCulture, true, false)?.GetString(i_sId);
+				if (sText != null || !p_bCascadeResource || oCulture.Equals(CultureInfo.InvariantCulture)) {
+					return sText;
+				}
 			}
-			ResourceSet oResourceSet = GetResourceSet(CultureInfo.CurrentUICulture, true, false);
-			return oResourceSet?.GetString(i_sId);
 		}
 	}
 }
