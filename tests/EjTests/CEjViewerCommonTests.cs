@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 
@@ -42,8 +43,15 @@ namespace Telviro.Ej.EjTests {
 		[Fact]
 		public void ResourceManager_GivesTextOrNull() {
 			CCResourceManager_EjCommon oResourceManager = new CCResourceManager_EjCommon();
-			Assert.Equal("Odd", oResourceManager.GetResourceString("IDS_Parity_Odd"));
-			Assert.Null(oResourceManager.GetResourceString("IDS_Missing"));
+			CultureInfo oCulture = CultureInfo.CurrentUICulture;
+			// A culture with no resources of its own cascades to the neutral ones.
+			CultureInfo.CurrentUICulture = new CultureInfo("pt-BR");
+			try {
+				Assert.Equal("Odd", oResourceManager.GetResourceString("IDS_Parity_Odd"));
+				Assert.Null(oResourceManager.GetResourceString("IDS_Missing"));
+			} finally {
+				CultureInfo.CurrentUICulture = oCulture;
+			}
 		}
 	}
 }
